@@ -101,7 +101,7 @@ namespace EvoScanlogReader
 
 			zedGraphControl1.MasterPane.Add(newGraphPane);
 			zedGraphControl1.AxisChange();
-			zedGraphControl1.MasterPane.SetLayout(PaneLayout.SingleColumn);
+			zedGraphControl1.MasterPane.SetLayout(this.CreateGraphics(), PaneLayout.SingleColumn);
 
 			zedGraphControl1.MasterPane.Margin.All = 10;
 
@@ -152,7 +152,7 @@ namespace EvoScanlogReader
 
 			double XValue, YValue, YValue2;
 
-			ghPane.ReverseTransform(currentMousePoint, out XValue, out YValue, out YValue2);
+			ghPane.ReverseTransform(currentMousePoint, out XValue, out double XValue2, out YValue, out YValue2);
 
 			int index;
 			foreach(LineItem Item in ghPane.CurveList)
