@@ -134,9 +134,6 @@ namespace EvoScanlogReader
 		private void zedGraphControl1_MouseMove(object sender, MouseEventArgs e)
 		{
 			// Only a plain hover updates the labels, so dragging to zoom or pan leaves them alone.
-			if (e.Clicks > 0)
-				return;
-
 			if (e.Button != MouseButtons.None)
 				return;
 

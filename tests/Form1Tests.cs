@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -41,6 +42,18 @@ namespace EvoScanlogReader.Tests
 		static ZedGraphControl Graph(Form1 form)
 		{
 			return (ZedGraphControl)Member(form, "zedGraphControl1");
+		}
+
+		// Sends the chart a mouse move, as the window system does, at the screen point of (Seconds, 100).
+		static void MoveMouse(Form1 form, MouseButtons button, double seconds)
+		{
+			PointF point = Graph(form).MasterPane.PaneList[0].GeneralTransform(seconds * 10000000, 100, CoordType.AxisXYScale);
+			typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Graph(form), new object[] { new MouseEventArgs(button, 1, (int)point.X, (int)point.Y, 0) });
+		}
+
+		static System.Windows.Forms.Label Label(Form1 form, string name)
+		{
+			return (System.Windows.Forms.Label)Member(form, name);
 		}
 
 		[Fact]
@@ -100,6 +113,33 @@ namespace EvoScanlogReader.Tests
 				LoadLog(form, Log, true);
 				Assert.False(panes[2].CurveList["AirFlow hz"].IsVisible);
 				Assert.True(panes[2].CurveList["EngineSpeed"].IsVisible);
+			}
+		}
+
+		[Fact]
+		public void HoverShowsTheValuesAtTheNearestTime()
+		{
+			using (Form1 form = new Form1())
+			{
+				LoadLog(form,
+					"12:00:00,06,1E,a\n12:00:00,21,64,a\n12:00:00,07,64,a\n12:00:00,1A,64,a\n12:00:00,26,2,a\n" +
+					"12:00:10,06,28,b\n12:00:10,21,C8,b\n12:00:10,07,50,b\n12:00:10,1A,50,b\n12:00:10,26,0,b\n");
+
+				MoveMouse(form, MouseButtons.None, 1);
+				Assert.Equal("Timing: 10", Label(form, "lblTiming").Text);
+				Assert.Equal("Engine Speed: 3125", Label(form, "lblRPM").Text);
+				Assert.Equal("Coolant Temp: 163", Label(form, "lblEngineTemp").Text);
+				Assert.Equal("Air Flow Hz: " + (100 * 6.29), Label(form, "lblAirFlow").Text);
+				Assert.Equal("Knock Count: 2", Label(form, "lblKnockSum").Text);
+				Assert.Equal(Color.Red, Label(form, "lblKnockSum").ForeColor);
+
+				MoveMouse(form, MouseButtons.Left, 9);
+				Assert.Equal("Timing: 10", Label(form, "lblTiming").Text);
+
+				MoveMouse(form, MouseButtons.None, 9);
+				Assert.Equal("Timing: 20", Label(form, "lblTiming").Text);
+				Assert.Equal("Knock Count: 0", Label(form, "lblKnockSum").Text);
+				Assert.Equal(Color.Black, Label(form, "lblKnockSum").ForeColor);
 			}
 		}
 	}
