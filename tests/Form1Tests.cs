@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using EvoScanlogReader;
 using Xunit;
 using ZedGraph;
 
@@ -20,6 +19,10 @@ namespace EvoScanlogReader.Tests
 			"12:00:01.000,26,0,d\n" +
 			"12:00:01.000,1A,20,e\n" +
 			"12:00:01.000,07,40,f\n";
+
+		const string TwoReadings =
+			"12:00:00,06,1E,a\n12:00:00,21,64,a\n12:00:00,07,64,a\n12:00:00,1A,64,a\n12:00:00,26,2,a\n" +
+			"12:00:10,06,28,b\n12:00:10,21,C8,b\n12:00:10,07,50,b\n12:00:10,1A,50,b\n12:00:10,26,0,b\n";
 
 		static object Member(Form1 form, string name)
 		{
@@ -44,16 +47,40 @@ namespace EvoScanlogReader.Tests
 			return (ZedGraphControl)Member(form, "zedGraphControl1");
 		}
 
-		// Sends the chart a mouse move, as the window system does, at the screen point of (Seconds, 100).
-		static void MoveMouse(Form1 form, MouseButtons button, double seconds)
+		// Sends the chart a mouse event, as the window system does, at the screen point of
+		// (seconds, y) in the first pane.
+		static void Mouse(Form1 form, string onEvent, MouseButtons button, double seconds, double y)
 		{
-			PointF point = Graph(form).MasterPane.PaneList[0].GeneralTransform(seconds * 10000000, 100, CoordType.AxisXYScale);
-			typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Graph(form), new object[] { new MouseEventArgs(button, 1, (int)point.X, (int)point.Y, 0) });
+			PointF point = Graph(form).MasterPane.PaneList[0].GeneralTransform(seconds * 10000000, y, CoordType.AxisXYScale);
+			typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Graph(form), new object[] { new MouseEventArgs(button, 1, (int)point.X, (int)point.Y, 0) });
+		}
+
+		static void DragZoomBox(Form1 form, double fromSeconds, double fromY, double toSeconds, double toY)
+		{
+			Mouse(form, "OnMouseMove", MouseButtons.None, fromSeconds, fromY);
+			Mouse(form, "OnMouseDown", MouseButtons.Left, fromSeconds, fromY);
+			Mouse(form, "OnMouseMove", MouseButtons.Left, toSeconds, toY);
+			Mouse(form, "OnMouseUp", MouseButtons.Left, toSeconds, toY);
 		}
 
 		static System.Windows.Forms.Label Label(Form1 form, string name)
 		{
 			return (System.Windows.Forms.Label)Member(form, name);
+		}
+
+		[Fact]
+		public void StartsWithItsMenusAndAGraphThatFollowsTheWindowSize()
+		{
+			using (Form1 form = new Form1())
+			{
+				form.Show();
+				Assert.Equal(new[] { "&File", "&Settings" }, form.MainMenuStrip.Items.Cast<ToolStripItem>().Select(item => item.Text));
+				Assert.True(Graph(form).Visible);
+
+				form.Size = new Size(1000, 700);
+				Assert.Equal(1000 - 32, Graph(form).Width);
+				Assert.Equal(700 - 62 - 44, Graph(form).Height);
+			}
 		}
 
 		[Fact]
@@ -121,11 +148,9 @@ namespace EvoScanlogReader.Tests
 		{
 			using (Form1 form = new Form1())
 			{
-				LoadLog(form,
-					"12:00:00,06,1E,a\n12:00:00,21,64,a\n12:00:00,07,64,a\n12:00:00,1A,64,a\n12:00:00,26,2,a\n" +
-					"12:00:10,06,28,b\n12:00:10,21,C8,b\n12:00:10,07,50,b\n12:00:10,1A,50,b\n12:00:10,26,0,b\n");
+				LoadLog(form, TwoReadings);
 
-				MoveMouse(form, MouseButtons.None, 1);
+				Mouse(form, "OnMouseMove", MouseButtons.None, 1, 100);
 				Assert.Equal("Timing: 10", Label(form, "lblTiming").Text);
 				Assert.Equal("Engine Speed: 3125", Label(form, "lblRPM").Text);
 				Assert.Equal("Coolant Temp: 163", Label(form, "lblEngineTemp").Text);
@@ -133,13 +158,39 @@ namespace EvoScanlogReader.Tests
 				Assert.Equal("Knock Count: 2", Label(form, "lblKnockSum").Text);
 				Assert.Equal(Color.Red, Label(form, "lblKnockSum").ForeColor);
 
-				MoveMouse(form, MouseButtons.Left, 9);
+				Mouse(form, "OnMouseMove", MouseButtons.Left, 9, 100);
 				Assert.Equal("Timing: 10", Label(form, "lblTiming").Text);
 
-				MoveMouse(form, MouseButtons.None, 9);
+				Mouse(form, "OnMouseMove", MouseButtons.None, 9, 100);
 				Assert.Equal("Timing: 20", Label(form, "lblTiming").Text);
 				Assert.Equal("Knock Count: 0", Label(form, "lblKnockSum").Text);
 				Assert.Equal(Color.Black, Label(form, "lblKnockSum").ForeColor);
+
+				// A log without some IDs leaves their labels as they were.
+				LoadLog(form, "12:00:00,21,A0,a\n");
+				Mouse(form, "OnMouseMove", MouseButtons.None, 0, 100);
+				Assert.Equal("Engine Speed: 5000", Label(form, "lblRPM").Text);
+				Assert.Equal("Timing: 20", Label(form, "lblTiming").Text);
+			}
+		}
+
+		[Fact]
+		public void ZoomBoxKeepsTheYScaleAt0To260OnlyWhileLocked()
+		{
+			using (Form1 form = new Form1())
+			{
+				LoadLog(form, TwoReadings);
+				GraphPane pane = Graph(form).MasterPane.PaneList[0];
+
+				DragZoomBox(form, 2, 150, 8, 50);
+				Assert.InRange(pane.XAxis.Scale.Max, 7.5e7, 8.5e7);
+				Assert.Equal(0, pane.YAxis.Scale.Min);
+				Assert.Equal(260, pane.YAxis.Scale.Max);
+
+				((ToolStripMenuItem)Member(form, "lockYScaleToolStripMenuItem")).PerformClick();
+				DragZoomBox(form, 3, 200, 6, 100);
+				Assert.InRange(pane.YAxis.Scale.Min, 95, 105);
+				Assert.InRange(pane.YAxis.Scale.Max, 195, 205);
 			}
 		}
 	}
