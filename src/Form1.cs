@@ -101,7 +101,8 @@ namespace EvoScanlogReader
 
 			zedGraphControl1.MasterPane.Add(newGraphPane);
 			zedGraphControl1.AxisChange();
-			zedGraphControl1.MasterPane.SetLayout(this.CreateGraphics(), PaneLayout.SingleColumn);
+			using (Graphics g = this.CreateGraphics())
+				zedGraphControl1.MasterPane.SetLayout(g, PaneLayout.SingleColumn);
 
 			zedGraphControl1.MasterPane.Margin.All = 10;
 
@@ -118,7 +119,8 @@ namespace EvoScanlogReader
 
 			if (openFileDialog1.ShowDialog() != DialogResult.OK)
 				return;
-			LoadEvoScanLog(openFileDialog1.OpenFile());
+			using (Stream EvoScanFile = openFileDialog1.OpenFile())
+				LoadEvoScanLog(EvoScanFile);
 		}
 
 		private string zedGraphControl1_PointValueEvent(ZedGraphControl control, GraphPane pane, CurveItem curve, int iPt)
@@ -197,6 +199,7 @@ namespace EvoScanlogReader
 			Graphics g = this.CreateGraphics();
 			zedGraphControl1.MasterPane.ReSize(g);
 			zedGraphControl1.MasterPane.Draw(g);
+			g.Dispose();
 		}
 
 		private void UpdateAirFlow(double YValue)
@@ -259,17 +262,20 @@ namespace EvoScanlogReader
 				case "tsmiTPS":
 					foreach(GraphPane gp in zedGraphControl1.MasterPane.PaneList)
 					{
-						gp.CurveList["TPS"].IsVisible = ts.Checked;
+						if(gp.CurveList["TPS"] != null)
+							gp.CurveList["TPS"].IsVisible = ts.Checked;
 					}
 					zedGraphControl1.Refresh();
 				break;
 				case "tsmiEngineCoolantTemp":
 					// GraphPane is the first pane only, unlike TPS, which changes every pane.
-					zedGraphControl1.GraphPane.CurveList["Coolant Temp"].IsVisible = ts.Checked;
+					if(zedGraphControl1.GraphPane != null && zedGraphControl1.GraphPane.CurveList["Coolant Temp"] != null)
+						zedGraphControl1.GraphPane.CurveList["Coolant Temp"].IsVisible = ts.Checked;
 					zedGraphControl1.Refresh();
 				break;
 				case "tsmiAirFlowHz":
-					zedGraphControl1.GraphPane.CurveList["AirFlow hz"].IsVisible = ts.Checked;
+					if(zedGraphControl1.GraphPane != null && zedGraphControl1.GraphPane.CurveList["AirFlow hz"] != null)
+						zedGraphControl1.GraphPane.CurveList["AirFlow hz"].IsVisible = ts.Checked;
 					zedGraphControl1.Refresh();
 				break;
 			}
@@ -280,7 +286,8 @@ namespace EvoScanlogReader
 			// Adds another pane below the ones already loaded instead of replacing them.
 			if (openFileDialog1.ShowDialog() != DialogResult.OK)
 				return;
-			LoadEvoScanLog(openFileDialog1.OpenFile());
+			using (Stream EvoScanFile = openFileDialog1.OpenFile())
+				LoadEvoScanLog(EvoScanFile);
 		}
 
 		private void Form1_Resize(object sender, EventArgs e)

@@ -123,6 +123,14 @@ namespace EvoScanlogReader.Tests
 		{
 			using (Form1 form = new Form1())
 			{
+				// Before any log, and once Open ESLog is cancelled, there is no curve to change.
+				string[] items = { "tsmiTPS", "tsmiEngineCoolantTemp", "tsmiAirFlowHz" };
+				foreach (string item in items)
+					((ToolStripMenuItem)Member(form, item)).PerformClick();
+				Graph(form).MasterPane.PaneList.Clear();
+				foreach (string item in items)
+					((ToolStripMenuItem)Member(form, item)).PerformClick();
+
 				LoadLog(form, Log);
 				LoadLog(form, Log, true);
 				PaneList panes = Graph(form).MasterPane.PaneList;
