@@ -73,10 +73,10 @@ namespace EvoScanlogReader
 				}
 			}
 
-			LineItem CurveRPM, CurveTiming, CurveAirTemp, CurveKnockSum, CurveAirFlow, CurveCoolantTemp;
+			LineItem CurveRPM, CurveTiming, CurveTPS, CurveKnockSum, CurveAirFlow, CurveCoolantTemp;
 			CurveRPM = newGraphPane.AddCurve("EngineSpeed", PIDS["21"], Color.Red);
 			CurveTiming = newGraphPane.AddCurve("Timing Advance", PIDS["06"], Color.Blue);
-			CurveAirTemp = newGraphPane.AddCurve("TPS", PIDS["17"], Color.Black);
+			CurveTPS = newGraphPane.AddCurve("TPS", PIDS["17"], Color.Black);
 			CurveKnockSum = newGraphPane.AddCurve("Knock Sum", PIDS["26"], Color.BlueViolet);
 			CurveAirFlow = newGraphPane.AddCurve("AirFlow hz", PIDS["1A"], Color.DarkGreen);
 			CurveCoolantTemp = newGraphPane.AddCurve("Coolant Temp", PIDS["07"], Color.GreenYellow);
@@ -84,14 +84,14 @@ namespace EvoScanlogReader
 			CurveRPM.Symbol.IsVisible = false;
 			CurveTiming.Symbol.IsVisible = false;
 			CurveKnockSum.Symbol.IsVisible = false;
-			CurveAirTemp.Symbol.IsVisible = false;
+			CurveTPS.Symbol.IsVisible = false;
 			CurveAirFlow.Symbol.IsVisible = false;
 			CurveCoolantTemp.Symbol.IsVisible = false;
 
 			// Only these three curves follow the menu checks; the others always start visible.
 			CurveAirFlow.IsVisible = tsmiAirFlowHz.Checked;
 			CurveCoolantTemp.IsVisible = tsmiEngineCoolantTemp.Checked;
-			CurveAirTemp.IsVisible = tsmiTPS.Checked;
+			CurveTPS.IsVisible = tsmiTPS.Checked;
 
 			if(lockYScaleToolStripMenuItem.Checked)
 			{ 
