@@ -21,7 +21,7 @@ namespace EvoScanlogReader
 			this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.openEvoScanLogToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.openESLogNewPaneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.sToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.lockYScaleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.lblTiming = new System.Windows.Forms.Label();
 			this.lblRPM = new System.Windows.Forms.Label();
@@ -43,7 +43,7 @@ namespace EvoScanlogReader
 			// 
 			this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.fileToolStripMenuItem,
-			this.sToolStripMenuItem});
+			this.settingsToolStripMenuItem});
 			this.menuStrip1.Location = new System.Drawing.Point(0, 0);
 			this.menuStrip1.Name = "menuStrip1";
 			this.menuStrip1.Size = new System.Drawing.Size(786, 24);
@@ -73,16 +73,16 @@ namespace EvoScanlogReader
 			this.openESLogNewPaneToolStripMenuItem.Text = "Open ESLog New Pane";
 			this.openESLogNewPaneToolStripMenuItem.Click += new System.EventHandler(this.openESLogNewPaneToolStripMenuItem_Click);
 			// 
-			// sToolStripMenuItem
+			// settingsToolStripMenuItem
 			// 
-			this.sToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.settingsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.lockYScaleToolStripMenuItem,
 			this.tsmiAirFlowHz,
 			this.tsmiEngineCoolantTemp,
 			this.tsmiTPS});
-			this.sToolStripMenuItem.Name = "sToolStripMenuItem";
-			this.sToolStripMenuItem.Size = new System.Drawing.Size(58, 20);
-			this.sToolStripMenuItem.Text = "&Settings";
+			this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
+			this.settingsToolStripMenuItem.Size = new System.Drawing.Size(58, 20);
+			this.settingsToolStripMenuItem.Text = "&Settings";
 			// 
 			// lockYScaleToolStripMenuItem
 			// 
@@ -246,7 +246,7 @@ namespace EvoScanlogReader
 		private System.Windows.Forms.Label lblTiming;
 		private System.Windows.Forms.Label lblRPM;
 		private System.Windows.Forms.Label lblKnockSum;
-		private System.Windows.Forms.ToolStripMenuItem sToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem lockYScaleToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem openESLogNewPaneToolStripMenuItem;
 		private System.Windows.Forms.Label lblAirFlow;
