@@ -157,7 +157,7 @@ namespace EvoScanlogReader
 			foreach(LineItem Item in ghPane.CurveList)
 			{
 				// Matched by label text, so these names must equal those given to AddCurve. TPS
-				// has no label.
+				// has no value label.
 				switch(Item.Label.Text)
 				{
 				case "EngineSpeed":
